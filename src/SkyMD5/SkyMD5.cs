@@ -57,7 +57,7 @@ namespace SkyMD5
 
         private void goToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Go)
+            if (Go && !bgWorker.IsBusy)
             {
                 CollectionMD5.Clear();
                 CollectionDelFile.Clear();
@@ -238,7 +238,7 @@ namespace SkyMD5
                         file.Attributes = FileAttributes.Normal;
                         file.Delete();
                     }
-                    catch (NullReferenceException ex)
+                    catch (Exception ex) when (ex is NullReferenceException || ex is IOException || ex is UnauthorizedAccessException)
                     {
                         MessageStripStatusLabel.Text = ex.ToString();
                     }

@@ -68,14 +68,17 @@ namespace SkyMD5.Tests
             return Field<ToolStripStatusLabel>(form, "CurrentStripStatusLabel").Text;
         }
 
-        private static void Go(Form form, bool cancel)
+        private static void Go(Form form, int clicks)
         {
-            ToolStripMenuItem go = Field<ToolStripMenuItem>(form, "goToolStripMenuItem");
-            go.PerformClick();
-            if (cancel)
+            for (int i = 0; i < clicks; i++)
             {
-                go.PerformClick();
+                Field<ToolStripMenuItem>(form, "goToolStripMenuItem").PerformClick();
             }
+            Wait(form);
+        }
+
+        private static void Wait(Form form)
+        {
             DateTime until = DateTime.Now.AddSeconds(60);
             while (Status(form) != "Completed" && Status(form) != "Canceled" && DateTime.Now < until)
             {
@@ -142,7 +145,11 @@ namespace SkyMD5.Tests
             File.WriteAllLines("checksum.md5", new[] { Md5("seen") });
 
             MainForm form = Start(1, false);
-            Go(form, false);
+            Field<ToolStripMenuItem>(form, "goToolStripMenuItem").PerformClick();
+            // a duplicate that can no longer be deleted once the scan is done is passed over
+            SpinWait.SpinUntil(() => Field<int>(form, "progress") == 6, 60000);
+            File.Delete(seen);
+            Wait(form);
 
             Assert.Equal("Completed", Status(form));
             Assert.Equal("6:2", Current(form));
@@ -162,7 +169,7 @@ namespace SkyMD5.Tests
             string copy = Put(Path.Combine("sub", "b.txt"), "same");
 
             MainForm form = Start(300, true);
-            Go(form, false);
+            Go(form, 1);
 
             Assert.Equal("Completed", Status(form));
             Assert.True(File.Exists(first) && File.Exists(copy));
@@ -178,7 +185,8 @@ namespace SkyMD5.Tests
             }
 
             MainForm form = Start(300, false);
-            Go(form, true);
+            // Go again while the canceled scan is still winding down
+            Go(form, 3);
 
             Assert.Equal("Canceled", Status(form));
             Assert.Equal(400, Directory.GetFiles(root).Length);
