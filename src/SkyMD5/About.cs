@@ -5,7 +5,7 @@ namespace SkyMD5
 {
     public class About : System.Windows.Forms.Form
     {
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
         private Label Namelabel;
         private Label Versionlabel;
         private Button OK;

@@ -10,7 +10,7 @@ namespace SkyMD5
 {
     public class SkyMD5 : System.Windows.Forms.Form
     {
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
         private StatusStrip statusStrip;
         private ToolStripStatusLabel MessageStripStatusLabel;
         private ToolStripProgressBar toolStripProgressBar;
